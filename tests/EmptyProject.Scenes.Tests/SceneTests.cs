@@ -127,19 +127,17 @@ namespace EmptyProject.Scenes.Tests
 		[Fact]
 		public void ButtonScenesKeepAnyNodeOfTAndItsChildren()
 		{
-			Frame Scene(out Node child) => N<Frame>("Button", child = N<Frame>("_BtnOk"));
-			var okRoot = Scene(out var okChild);
-			Assert.Same(okRoot, new BtnOk<Frame>(okRoot).It);
-			var playRoot = Scene(out var playChild);
-			Assert.Same(playRoot, new BtnPlay<Frame>(playRoot).It);
-			var optionsRoot = Scene(out var optionsChild);
-			Assert.Same(optionsRoot, new BtnOptions<Frame>(optionsRoot).It);
-			var xRoot = Scene(out var xChild);
-			Assert.Same(xRoot, new BtnX<Frame>(xRoot).It);
-			Assert.Equal(new Node[] { okChild }, okRoot.Nodes);
-			Assert.Equal(new Node[] { playChild }, playRoot.Nodes);
-			Assert.Equal(new Node[] { optionsChild }, optionsRoot.Nodes);
-			Assert.Equal(new Node[] { xChild }, xRoot.Nodes);
+			void AssertKeepsNodeAndChildren(Func<Frame, Frame> wrap)
+			{
+				var child = N<Frame>("_BtnOk");
+				var root = N<Frame>("Button", child);
+				Assert.Same(root, wrap(root));
+				Assert.Equal(new Node[] { child }, root.Nodes);
+			}
+			AssertKeepsNodeAndChildren(root => new BtnOk<Frame>(root).It);
+			AssertKeepsNodeAndChildren(root => new BtnPlay<Frame>(root).It);
+			AssertKeepsNodeAndChildren(root => new BtnOptions<Frame>(root).It);
+			AssertKeepsNodeAndChildren(root => new BtnX<Frame>(root).It);
 		}
 
 		[Fact]
